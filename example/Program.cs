@@ -29,7 +29,6 @@ public class Host
 		top.gosterge = new Transform();
 		top.cam1 = new Camera();
 		top.cam2 = new Camera();
-		top.yenidenoyna = new Texture();
 		foreach (FieldInfo field in typeof(futboltopu).GetFields())
 		{
 			if (field.FieldType == typeof(AudioClip))

@@ -22,6 +22,7 @@ public class Jobs
 	public void ShotKicksWithIndicatorPower()
 	{
 		Assert.Equal("shot... | force (1000, 250, 1000) | rig (5, 10.13, 4) | gosterge 0.5 | font 45 |  | sound", Play("frame 5", "shoot"));
+		Assert.Contains("force (1000, 250, 1000)", Play("shoot"));
 		Assert.True(host.top.cam2.enabled && !host.top.cam1.enabled);
 	}
 
@@ -79,6 +80,7 @@ public class Jobs
 		Assert.StartsWith("shooting is expected to.. | force (1000, 0, 1000) | rig (5, 10.13, 4) |", Play("frame 1"));
 		Assert.True(!host.top.cam2.enabled && host.top.rigidbody.useGravity && !host.top.rigidbody.isKinematic);
 		Assert.Equal(0, host.top.timer1 + host.top.golmesaj);
+		Assert.Contains("force (2000, ", Play("shoot"));
 	}
 
 	[Fact]

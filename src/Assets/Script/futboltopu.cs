@@ -38,6 +38,10 @@ public class futboltopu : MonoBehaviour
 
 	public virtual void OnMouseDown()
 	{
+		if (clikball == 1)
+		{
+			return;
+		}
 		mesaj = "shot...";
 		clikball = 1;
 		cam2.enabled = true;
@@ -205,6 +209,7 @@ public class futboltopu : MonoBehaviour
 				rigidbody.useGravity = true;
 				rigidbody.isKinematic = false;
 				golmesaj = 0;
+				clikball = 0;
 				bittimi = false;
 				mesaj = "shooting is expected to..";
 			}
