@@ -46,7 +46,7 @@ public class futboltopu : MonoBehaviour
 		clikball = 1;
 		cam2.enabled = true;
 		cam1.enabled = false;
-		rigidbody.AddForce(new Vector3((float)1000, gosterge.position.y * 500, (float)1000), ForceMode.Force);
+		rigidbody.AddForce(new Vector3(1000, gosterge.position.y * 500, 1000), ForceMode.Force);
 		audio.PlayOneShot(sound);
 		audio.Play();
 	}
@@ -72,23 +72,23 @@ public class futboltopu : MonoBehaviour
 			rigidbody.useGravity = false;
 			rigidbody.isKinematic = true;
 			mesaj = "Restart..?";
-			timer1 = (float)(timer1 = 0);
+			timer1 = 0;
 		}
 		if (gosterge.position.y > 4)
 		{
 			Vector3 sifirpos = gosterge.position;
-			sifirpos.y = (float)0;
+			sifirpos.y = 0;
 			gosterge.position = sifirpos;
 		}
 		float yeniy = gosterge.position.y + 0.1f;
 		gosterge.position = new Vector3(gosterge.position.x, yeniy, gosterge.position.z);
 		if (!cam1.enabled && Input.mousePosition.x > 500 && golmesaj == 0)
 		{
-			rigidbody.AddForce(new Vector3((float)15, (float)0, (float)0), ForceMode.Force);
+			rigidbody.AddForce(new Vector3(15, 0, 0), ForceMode.Force);
 		}
 		if (!cam1.enabled && Input.mousePosition.x < 500 && golmesaj == 0)
 		{
-			rigidbody.AddForce(new Vector3((float)0, (float)0, (float)15), ForceMode.Force);
+			rigidbody.AddForce(new Vector3(0, 0, 15), ForceMode.Force);
 		}
 		if (Application.platform == RuntimePlatform.Android)
 		{
@@ -109,11 +109,11 @@ public class futboltopu : MonoBehaviour
 			}
 			if (!cam1.enabled && Input.acceleration.x > 0.1f && golmesaj == 0)
 			{
-				rigidbody.AddForce(new Vector3((float)40, (float)0, (float)0), ForceMode.Force);
+				rigidbody.AddForce(new Vector3(40, 0, 0), ForceMode.Force);
 			}
 			if (!cam1.enabled && Input.acceleration.x < -0.1f && golmesaj == 0)
 			{
-				rigidbody.AddForce(new Vector3((float)0, (float)0, (float)40), ForceMode.Force);
+				rigidbody.AddForce(new Vector3(0, 0, 40), ForceMode.Force);
 			}
 		}
 	}
@@ -126,7 +126,7 @@ public class futboltopu : MonoBehaviour
 			Handheld.Vibrate();
 			audio.PlayOneShot(direk);
 			audio.Play();
-			timer1 = (float)300;
+			timer1 = 300;
 			golmesaj = 1;
 		}
 	}
@@ -176,7 +176,7 @@ public class futboltopu : MonoBehaviour
 			Handheld.Vibrate();
 			golmesaj = 1;
 		}
-		timer1 = (float)300;
+		timer1 = 300;
 	}
 
 	public virtual void OnGUI()
@@ -200,10 +200,10 @@ public class futboltopu : MonoBehaviour
 		}
 		if (bittimi == bitti)
 		{
-			if (GUI.Button(new Rect((float)20, (float)(Screen.height / 8 * 2), (float)(Screen.width - 40), (float)(Screen.height / 8 * 2)), yenidenoyna))
+			if (GUI.Button(new Rect(20, Screen.height / 8 * 2, Screen.width - 40, Screen.height / 8 * 2), yenidenoyna))
 			{
-				transform.position = new Vector3((float)20, 3.13f, (float)20);
-				timer1 = (float)0;
+				transform.position = new Vector3(20, 3.13f, 20);
+				timer1 = 0;
 				cam1.enabled = true;
 				cam2.enabled = false;
 				rigidbody.useGravity = true;
@@ -213,12 +213,12 @@ public class futboltopu : MonoBehaviour
 				bittimi = false;
 				mesaj = "shooting is expected to..";
 			}
-			if (GUI.Button(new Rect((float)20, (float)(Screen.height / 8 * 5), (float)(Screen.width - 40), (float)(Screen.height / 8)), "Quit"))
+			if (GUI.Button(new Rect(20, Screen.height / 8 * 5, Screen.width - 40, Screen.height / 8), "Quit"))
 			{
 				Application.Quit();
 			}
 		}
-		GUI.Label(new Rect((float)20, (float)(Screen.height / 8 * 7), (float)(Screen.width - 40), (float)(Screen.height - 50)), mesaj);
+		GUI.Label(new Rect(20, Screen.height / 8 * 7, Screen.width - 40, Screen.height - 50), mesaj);
 	}
 
 	public virtual void Main()
