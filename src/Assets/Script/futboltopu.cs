@@ -55,11 +55,7 @@ public class futboltopu : MonoBehaviour
 	{
 		Vector3 kamerapos = kameratakip.position;
 		kamerapos.z = topfutboll.position.z - 16;
-		kameratakip.position = kamerapos;
-		kamerapos = kameratakip.position;
 		kamerapos.y = topfutboll.position.y + 7;
-		kameratakip.position = kamerapos;
-		kamerapos = kameratakip.position;
 		kamerapos.x = topfutboll.position.x - 15;
 		kameratakip.position = kamerapos;
 		if (!cam1.enabled)
@@ -181,7 +177,6 @@ public class futboltopu : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool bitti = true;
 		GUI.skin.label.normal.textColor = Color.white;
 		if (Screen.width <= 480)
 		{
@@ -198,7 +193,7 @@ public class futboltopu : MonoBehaviour
 			GUI.skin.button.fontSize = 45;
 			GUI.skin.label.fontSize = 45;
 		}
-		if (bittimi == bitti)
+		if (bittimi)
 		{
 			if (GUI.Button(new Rect(20, Screen.height / 8 * 2, Screen.width - 40, Screen.height / 8 * 2), yenidenoyna))
 			{

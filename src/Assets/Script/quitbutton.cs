@@ -8,10 +8,8 @@ public class quitbutton : MonoBehaviour
 
 	public virtual void Update()
 	{
-		Touch[] touches = Input.touches;
-		for (int i = 0; i < touches.Length; i++)
+		foreach (Touch touch in Input.touches)
 		{
-			Touch touch = touches[i];
 			if (guiTexture.HitTest(touch.position))
 			{
 				mesaj.text = "Çıkış.";
